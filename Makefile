@@ -1,7 +1,7 @@
 all: TestFinder.exe MultiAssemblyTestRunner.exe
-TestFinder.exe: 001_TestFinder/src/*.cs
+TestFinder.exe: TestFinder/*.cs MultiAssemblyTestFinderLib/*.cs
 	mcs -out:$@ $^
-MultiAssemblyTestRunner.exe: 002_MultiAssemblyTestRunner/src/*.cs
+MultiAssemblyTestRunner.exe: MultiAssemblyTestRunner/*.cs MultiAssemblyTestRunnerLib/*.cs
 	mcs -out:$@ $^
 test: all
 	bash tests/run.sh
